@@ -1,0 +1,12 @@
+using System;
+
+namespace Common
+{
+    public class IgnoreAttribute : Attribute
+    {
+        public IgnoreAttribute()
+        {
+
+        }
+    }
+}
