@@ -161,7 +161,7 @@ namespace brivilor
                     {
                         // Grid templates get the file as XML, and other templates get it as a
                         // DataSet.
-                        if (frm.ConfigType == ReportTypeEnum.Grid)
+                        if (frm.ConfigType == ConfigType.Grid)
                         {
                             GridReportHelper.PrintPreview(frm.ConfigFileName, HtFile.ToXmlString());
                         }

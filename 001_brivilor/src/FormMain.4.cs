@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using brivilor.Model;
+using Model;
 
 namespace brivilor
 {

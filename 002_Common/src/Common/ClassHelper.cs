@@ -50,7 +50,7 @@ namespace Common
         /// <summary>
         ///  复制一个对象
         /// </summary>
-        public static T Clone<T>(T obj)
+        public static T Clone<T>(this T obj)
         {
             return ClassHelper.Deserialize<T>(ClassHelper.Serialize<T>(obj));
         }
@@ -150,7 +150,7 @@ namespace Common
         /// </summary>
         /// <typeparam name="T"></typeparam>
         /// <returns></returns>
-        public static List<Tuple<string, object>> GetValues<T>(T obj, params string[] withoutPropertyName)
+        public static List<Tuple<string, object>> GetValues<T>(this T obj, params string[] withoutPropertyName)
         {
             if (obj == null)
                 return new List<Tuple<string, object>>();
