@@ -454,6 +454,7 @@ namespace brivilor
             // least two.
             导入EToolStripMenuItem.Enabled = hasItem;
             另存选中构件SToolStripMenuItem.Enabled = hasItem;
+            复制构件参数CToolStripMenuItem.Enabled = hasItem;
             增加构件IToolStripMenuItem.Visible = Editing;
             反推构件RToolStripMenuItem.Visible = Editing;
             删除XToolStripMenuItem.Visible = Editing && hasItem;
@@ -747,6 +748,10 @@ namespace brivilor
 
         private void dgvComponent_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            // The editing control is shared by all columns, so it listens only while a reading is edited.
+            e.Control.TextChanged -= Control_TextChanged;
+            if (dgvComponent.CurrentCell.ColumnIndex >= col01.Index && dgvComponent.CurrentCell.ColumnIndex <= col16.Index)
+                e.Control.TextChanged += Control_TextChanged;
         }
 
         string str;

@@ -412,7 +412,14 @@ namespace brivilor
 
         private void 选中当前类型构件ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            if (bsComponentList.Current is 构件 comp)
+            {
+                foreach (DataGridViewRow row in dgvComponentList.Rows)
+                {
+                    row.Cells[colSelected.Name].Value = (row.DataBoundItem as 构件).构件类型 == comp.构件类型;
+                }
+            }
+            ComputeBatch();
         }
 
         private void 批量增加构件MToolStripMenuItem_Click(object sender, EventArgs e)

@@ -594,7 +594,7 @@ namespace brivilor.DeviceCommunication
                 for (var i = 0; i < count; i++)
                 {
                     // Empty fields are removed, so a blank field shifts every later index. Each
-                    // line needs at least 23 fields; a shorter line throws and the whole call
+                    // line needs at least 24 fields; a shorter line throws and the whole call
                     // returns null.
                     var resultArray = strs[i].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     AreaData data = new AreaData()
@@ -623,7 +623,7 @@ namespace brivilor.DeviceCommunication
                     var ss1 = int.Parse(resultArray[20]) / 100f;
                     var ss2 = int.Parse(resultArray[21]) / 100f;
                     var ss3 = int.Parse(resultArray[22]) / 100f;
-                    var ssAverage = int.Parse(resultArray[22]) / 100f;
+                    var ssAverage = int.Parse(resultArray[23]) / 100f;
                     data.C1 = ss1.ToString("f2");
                     data.C2 = ss2.ToString("f2");
                     data.C3 = ss3.ToString("f2");

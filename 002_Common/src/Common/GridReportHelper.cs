@@ -22,6 +22,34 @@ namespace Common
         }
 
         /// <summary>
+        /// 导出 Excel (xls)
+        /// </summary>
+        /// <param name="reportFileName">报表文件名</param>
+        /// <param name="xmlData">报表数据</param>
+        /// <param name="exportFileName">导出的路径文件名</param>
+        public static bool ExportXls(string reportFileName, string xmlData, string exportFileName)
+        {
+            var grid = new GridppReport();
+            grid.LoadFromFile(reportFileName);
+
+            return grid.LoadDataFromXML(xmlData) && grid.ExportDirect(GRExportType.gretXLS, exportFileName, false, true);
+        }
+
+        /// <summary>
+        /// 导出 Excel (xlsx)
+        /// </summary>
+        /// <param name="reportFileName">报表文件名</param>
+        /// <param name="xmlData">报表数据</param>
+        /// <param name="exportFileName">导出的路径文件名</param>
+        public static bool ExportXlsx(string reportFileName, string xmlData, string exportFileName)
+        {
+            var grid = new GridppReport();
+            grid.LoadFromFile(reportFileName);
+
+            return grid.LoadDataFromXML(xmlData) && grid.ExportDirect(GRExportType.gretXLSX, exportFileName, false, true);
+        }
+
+        /// <summary>
         /// 导出 txt
         /// </summary>
         /// <param name="reportFileName">报表文件名</param>
