@@ -779,7 +779,7 @@ namespace brivilor
                 {
                     dgc.Selected = false;
                     this.dgvComponent.EndEdit();
-                    this.dgvComponent[x + 1, y].Selected = true;
+                    this.dgvComponent.CurrentCell = this.dgvComponent[x + 1, y];
                     //由于输入完第二个值之后，编辑框就消失了，所以要重新显示->也可以设置enter，tab等进入下一个判断编辑框是否显示
                     this.dgvComponent.BeginEdit(true);
                 }
@@ -787,7 +787,7 @@ namespace brivilor
                 {
                     dgc.Selected = false;
                     this.dgvComponent.EndEdit();
-                    this.dgvComponent[1, y + 1].Selected = true;
+                    this.dgvComponent.CurrentCell = this.dgvComponent[1, y + 1];
                     //由于输入完第二个值之后，编辑框就消失了，所以要重新显示->也可以设置enter，tab等进入下一个判断编辑框是否显示
                     this.dgvComponent.BeginEdit(true);
                 }

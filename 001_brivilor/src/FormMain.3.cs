@@ -558,13 +558,13 @@ namespace brivilor
             // Serial numbers are rewritten to the new order as the sorted list is built; they take
             // effect only because ToList enumerates the query.
             var cs = (bsComponentList.DataSource as List<构件>).OrderBy(c => c.构件推定强度).Select((c, i) => { c.序号 = (i + 1).ToString(); return c; });
-            bsComponentList.DataSource = cs.ToList();
+            bsComponentList.DataSource = HtFile.Components = cs.ToList();
         }
 
         private void 递减排序DToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var cs = (bsComponentList.DataSource as List<构件>).OrderByDescending(c => c.构件推定强度).Select((c, i) => { c.序号 = (i + 1).ToString(); return c; });
-            bsComponentList.DataSource = cs.ToList();
+            bsComponentList.DataSource = HtFile.Components = cs.ToList();
         }
 
         private void txtFloor_Enter(object sender, EventArgs e)

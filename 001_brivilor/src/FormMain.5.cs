@@ -62,6 +62,14 @@ namespace brivilor
             Dic角度 = new[] { 90, 60, 45, 30, 0, -30, -45, -60, -90 }.Select((a, i) => new { a, i })
                 .ToDictionary(x => x.a, x => cmbAngle.Items[x.i].ToString());
             Dic测面 = Enumerable.Range(0, 3).ToDictionary(i => i, i => cmbFace.Items[i].ToString());
+            // Mono's bindings re-read the component only when the position changes, so the fields
+            // re-read it when the handlers reset the current item after computing it.
+            bsComponentList.ListChanged += (s, e) =>
+            {
+                if (e.ListChangedType == ListChangedType.ItemChanged)
+                    foreach (Control c in groupBox1.Controls)
+                        foreach (Binding b in c.DataBindings) b.ReadValue();
+            };
             LogStart();
         }
 
@@ -107,6 +115,9 @@ namespace brivilor
             file.ProjectInfo = file.ProjectInfo ?? new ProjectInfo();
             file.Rate = file.Rate ?? new Rate();
             HtFile = file;
+            // Mono's grid keeps the old position when the list is replaced and fails on a shorter
+            // list, so the list starts from the first item.
+            bsComponentList.Position = 0;
             bsComponentList.DataSource = HtFile.Components;
             HtFileTmp = HtFile.Clone();
             HtFileName = fileName;
@@ -136,6 +147,7 @@ namespace brivilor
                 return;
             }
             构件.Compute(c, CalcStdAreaDataCnt, true);
+            bsAreaDataList.Position = 0;
             bsAreaDataList.DataSource = c.AreaDatas;
             // 显示构件参数时不写回构件
             isFirstLoadAngle = isFirstLoadFace = true;
