@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Globalization;
@@ -31,8 +30,9 @@ namespace Tests
         private static XElement Json(string fileName) =>
             XElement.Load(JsonReaderWriterFactory.CreateJsonReader(File.ReadAllBytes(fileName), XmlDictionaryReaderQuotas.Max));
 
-        private static IEnumerable<string> CurvesHeld() =>
-            Json(Path.Combine(Run, "state.json")).Element("curves").Elements().Select(e => e.Name.LocalName);
+        /// <summary>The curve the instrument holds (state.json), null if none; a key that is not ASCII comes as item="key".</summary>
+        private static XElement CurveHeld(string name) =>
+            Json(Path.Combine(Run, "state.json")).Element("curves").Elements().SingleOrDefault(e => (string)e.Attribute("item") == name);
 
         private static DeviceHelper Open()
         {
@@ -91,13 +91,13 @@ namespace Tests
             using (var device = Open())
             {
                 Assert.True(device.SetCurve("统一泵送", tables[0], tables[1], tables[2], null));
-                var held = Json(Path.Combine(Run, "state.json")).Element("curves").Element("统一泵送").Element("tables").Elements().ToList();
+                var held = CurveHeld("统一泵送").Element("tables").Elements().ToList();
                 for (int t = 0; t < 3; t++)
                     Assert.Equal(tables[t].Rows.Cast<DataRow>().Select(r => r.ItemArray.Select(v => v.ToString())),
                         held[t].Elements().Select(r => r.Elements().Select(v => v.Value)));
 
                 Assert.True(device.DeleteCurve("统一泵送"));
-                Assert.DoesNotContain("统一泵送", CurvesHeld());
+                Assert.Null(CurveHeld("统一泵送"));
                 // a curve it does not hold is refused
                 Assert.False(device.DeleteCurve("统一泵送"));
             }
