@@ -33,6 +33,27 @@ namespace Tests
         }
 
         [Fact]
+        public void DeletingSelectedComponentsRenumbersTheRest()
+        {
+            var form = Ui.Open(Ui.Comp(1, "A"), Ui.Comp(2, "B"), Ui.Comp(3, "C"), Ui.Comp(4, "D"));
+            form.Show();
+            Ui.Get<BindingSource>(form, "bsComponentList").Position = 3;
+            Ui.Components(form)[1].Selected = Ui.Components(form)[3].Selected = true;
+            // answers the confirmation with Yes
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f != form) { timer.Stop(); f.DialogResult = DialogResult.Yes; return; }
+            };
+            timer.Start();
+            Ui.Click(form, "删除选中构件XToolStripMenuItem_Click");
+
+            Assert.Equal(new[] { "A001", "C2" }, Ui.Components(form).Select(c => c.构件名称 + c.序号));
+            form.Close();
+        }
+
+        [Fact]
         public void CarbonationIsFormattedToItsSteps()
         {
             Assert.Equal(new[] { "2.25", "2.00", "--" }, new[] { FormMain.FormatCarbonize(2.13), FormMain.FormatCarbonize("2.125"), FormMain.FormatCarbonize("x") });

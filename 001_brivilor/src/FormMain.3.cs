@@ -493,6 +493,8 @@ namespace brivilor
 
                 // List change events are suppressed during the bulk removal and renumbering and
                 // raised once afterwards through ResetBindings.
+                // Mono's binding fails on a current item that is removed while events are off.
+                bsComponentList.Position = 0;
                 bsComponentList.RaiseListChangedEvents = false;
                 foreach (构件 c in select)
                 {

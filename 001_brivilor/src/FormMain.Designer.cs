@@ -576,6 +576,7 @@ namespace brivilor
             // btnCurve
             // 
             resources.ApplyResources(this.btnCurve, "btnCurve");
+            this.btnCurve.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsComponentList, "规程曲线类型", true));
             this.btnCurve.Name = "btnCurve";
             this.btnCurve.UseVisualStyleBackColor = true;
             this.btnCurve.Click += new System.EventHandler(this.btnCurve_Click);

@@ -412,7 +412,8 @@ namespace brivilor
             // correction values.
             构件.Compute(component, CalcStdAreaDataCnt, true);
             bsComponentList.ResetCurrentItem();
-            bsAreaDataList.ResetBindings(false);
+            // Reset after the grid has moved to the next cell: Mono's grid fails on a reset while moving.
+            BeginInvoke(new Action(() => bsAreaDataList.ResetBindings(false)));
         }
 
         #region 碳化和平均碳化深度计算
