@@ -65,6 +65,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ErrorDialogOffersTheSampleSuggestionOrTheStoredValue()
+        {
+            var dlg = new FormError(0, 0.5f, 1.5f, 1.05f, 0.99f, true, true);
+            Assert.Equal(1.5f, dlg.Value);
+            Ui.Get<RadioButton>(dlg, "rdo修正系数").Checked = true;
+            Assert.Equal(1.05f, dlg.Value);
+            Ui.Get<RadioButton>(dlg, "rdo龄期").Checked = true;
+            Assert.Equal(new object[] { 2, 0.99f, true }, new object[] { dlg.Is修正量, dlg.Value, dlg.DayAgeStandard });
+            // without the sample correction, or without core pairs, the stored value stays
+            Assert.Equal(0.5f, new FormError(0, 0.5f, 1.5f, 1.05f, 1f, true, false).Value);
+            Assert.Equal(1.2f, new FormError(1, 1.2f, null, null, 1f, true, true).Value);
+        }
+
+        [Fact]
         public void SettingGrantsEditOnlyForThePasswordAndKeepsTheCount()
         {
             var culture = Thread.CurrentThread.CurrentUICulture;
