@@ -491,10 +491,10 @@ namespace brivilor
                 // follow list order from 1.
                 var sn = int.Parse(select.FirstOrDefault().序号);
 
-                // List change events are suppressed during the bulk removal and renumbering and
-                // raised once afterwards through ResetBindings.
                 // Mono's binding fails on a current item that is removed while events are off.
                 bsComponentList.Position = 0;
+                // List change events are suppressed during the bulk removal and renumbering and
+                // raised once afterwards through ResetBindings.
                 bsComponentList.RaiseListChangedEvents = false;
                 foreach (构件 c in select)
                 {
