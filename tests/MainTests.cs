@@ -30,6 +30,7 @@ namespace Tests
             var fileName = Path.GetTempFileName();
             Ui.Get<HtFile>(form, "HtFile").SaveAs(fileName, true);
             Assert.Equal(new[] { "1", "2" }, HtFile.Load(fileName).Components.Select(c => c.序号));
+            Assert.Equal(new[] { "001", "002", "003" }, Ui.Components(form).Select(c => c.序号));
         }
 
         [Fact]

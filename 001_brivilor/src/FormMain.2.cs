@@ -717,7 +717,7 @@ namespace brivilor
                     {
                         CalcStdAreaDataCnt = iCnt;
                         Cursor = Cursors.WaitCursor;
-                        构件.Compute(HtFile.Components, CalcStdAreaDataCnt);
+                        if (HtFile != null) 构件.Compute(HtFile.Components, CalcStdAreaDataCnt);
                         Cursor = Cursors.Default;
                     }
                 }

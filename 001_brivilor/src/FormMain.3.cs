@@ -351,6 +351,8 @@ namespace brivilor
 
         private void 删除测区ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // An edit the right-click began is dropped, or the grid writes it into the area that moves up.
+            dgvComponent.CancelEdit();
             // Areas after the removed one are renamed before removal; index i becomes number i,
             // which is its position once the current area is gone.
             if (bsAreaDataList.Position != bsAreaDataList.Count - 1)

@@ -507,6 +507,7 @@ namespace brivilor
             // chkPump
             // 
             resources.ApplyResources(this.chkPump, "chkPump");
+            this.chkPump.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bsComponentList, "泵送", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.chkPump.Enabled = false;
             this.chkPump.Name = "chkPump";
             this.chkPump.UseVisualStyleBackColor = true;

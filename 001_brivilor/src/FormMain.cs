@@ -146,6 +146,7 @@ namespace brivilor
                         // A fresh file is built only after the device answers, so a failed
                         // connection keeps the current project.
                         HtFile = new HtFile();
+                        HtFileName = null;
                         HtFile.Components = new List<构件>();
                         HtFile.Rate = new Rate();
                         HtFile.PersonInfo = new PersonInfo();
@@ -412,8 +413,19 @@ namespace brivilor
             // correction values.
             构件.Compute(component, CalcStdAreaDataCnt, true);
             bsComponentList.ResetCurrentItem();
-            // Reset after the grid has moved to the next cell: Mono's grid fails on a reset while moving.
-            BeginInvoke(new Action(() => bsAreaDataList.ResetBindings(false)));
+            // Reset after the grid has moved to the next cell: Mono's grid fails on a reset while
+            // moving. The reset rebinds the grid and would commit an open edit, so the edit begun
+            // on the next cell is cancelled first, then that cell and its edit are taken up again.
+            BeginInvoke(new Action(() =>
+            {
+                var cellAddress = dgvComponent.CurrentCellAddress;
+                var editing = dgvComponent.IsCurrentCellInEditMode;
+                dgvComponent.CancelEdit();
+                bsAreaDataList.ResetBindings(false);
+                if (cellAddress.X < 0) return;
+                dgvComponent.CurrentCell = dgvComponent[cellAddress.X, cellAddress.Y];
+                if (editing) dgvComponent.BeginEdit(true);
+            }));
         }
 
         #region 碳化和平均碳化深度计算

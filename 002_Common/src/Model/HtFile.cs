@@ -441,8 +441,7 @@ namespace Model
         /// </summary>
         public void SaveAs(string fileName, bool onlySelected = false)
         {
-            // The new file shares PersonInfo, ProjectInfo, Rate and the component objects with
-            // this one.
+            // The new file shares PersonInfo, ProjectInfo and Rate with this one.
             HtFile htFileNew = new HtFile()
             {
                 PersonInfo = PersonInfo,
@@ -450,10 +449,10 @@ namespace Model
                 Rate = Rate
             };
 
-            // Renumbering writes 序号 on the shared components, so this file sees the new numbers
-            // too. For example, selecting the 2nd and 5th components gives them "1" and "2".
+            // Renumbering writes 序号 on copies of the selected components, so this file keeps its
+            // numbers. For example, selecting the 2nd and 5th components gives them "1" and "2".
             if (onlySelected)
-                htFileNew.Components = Components.Where(c => c.Selected).Select((c, i) => { c.序号 = (i + 1).ToString(); return c; }).ToList();
+                htFileNew.Components = Components.Where(c => c.Selected).Select((c, i) => { c = c.Clone(); c.序号 = (i + 1).ToString(); return c; }).ToList();
             else
                 htFileNew.Components = Components;
 
