@@ -78,6 +78,10 @@ namespace Tests
             var surface = Computed(Comp("统一泵送", "Hor0", "Surface", 10, Area("32", "1.0"))).AreaDatas[0];
             Assert.Equal("1.3", surface.面修正);
             Assert.Equal("33.3", surface.面修正后);
+            // a face the tables do not name has no correction, also on a row of its own (40)
+            var none = Computed(Comp("统一泵送", "水平0", "", 10, Area("40", "1.0"))).AreaDatas[0];
+            Assert.Equal("0.0", none.面修正);
+            Assert.Equal("42.5", none.修正后强度);
         }
 
         [Fact]
@@ -105,6 +109,12 @@ namespace Tests
             var above = Computed(Comp("统一泵送", "水平0", "侧面", 10, Area("50", "0.0"), Area("40", "1.0")));
             Assert.Equal("---", above.强度平均值);
             Assert.Equal("42.5", above.构件推定强度);
+
+            // readings cleared afterwards leave no numeric area: no estimate, no percentage
+            comp.AreaDatas.ForEach(ad => ad.Area01 = ad.Area02 = ad.Area03 = ad.Area04 = ad.Area05 = ad.Area06 = ad.Area07 = ad.Area08
+                = ad.Area09 = ad.Area10 = ad.Area11 = ad.Area12 = ad.Area13 = ad.Area14 = ad.Area15 = ad.Area16 = "0");
+            Computed(comp, 10);
+            Assert.Equal(new[] { "---", "---", "--" }, new[] { comp.强度最小值, comp.构件推定强度, comp.百分比 });
         }
 
         [Fact]
@@ -130,6 +140,11 @@ namespace Tests
             Assert.Equal("42.1", age.AreaDatas[0].修正后强度);
             age.标准龄期修正 = true;
             Assert.Equal("42.5", Computed(age).AreaDatas[0].修正后强度);
+            // carbonation over 6 applies the factor from the first computation on
+            var deep = Comp("统一泵送", "水平0", "侧面", 10, Area("40", "6.5"));
+            (deep.Is修正量, deep.浇筑日期, deep.检测日期, deep.标准龄期修正) = (2, age.浇筑日期, age.检测日期, true);
+            var first = Computed(deep).AreaDatas[0];
+            Assert.Equal(Math.Round(decimal.Parse(first.换算强度) * 0.99m, 1).ToString("F1"), first.修正后强度);
         }
 
         /// <summary>Writes a workbook of three small sheets in the layout of the curve files.</summary>

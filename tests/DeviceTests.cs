@@ -52,6 +52,8 @@ namespace Tests
                 Assert.True(device.GetDeviceName(out var no, out var type));
                 Assert.Equal(((string)data.Element("maker").Element("productNo"), (string)data.Element("maker").Element("productType")), (no, type));
                 Assert.Equal(components.Select(c => (string)c.Element("number")), device.GetComponentNumberList());
+                Assert.True(device.GetBasicInfo(out _, out var count, out _));
+                Assert.Equal(components.Count, count);
                 foreach (var c in components)
                 {
                     var number = (string)c.Element("number");
@@ -83,6 +85,28 @@ namespace Tests
         }
 
         [Fact]
+        public void ReadingReplacesComponentsAddedWithoutAFile()
+        {
+            var form = new brivilor.FormMain();
+            Ui.Call(form, "AddComponent", true);
+            // the question whether to save them is answered No, the report of the read closed
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    f.DialogResult = DialogResult.No;
+                    return;
+                }
+            };
+            timer.Start();
+            Ui.Click(form, "btnReadDevice_Click");
+            timer.Stop();
+            var numbers = Json(Path.Combine(Stub, "instrument.json")).Element("components").Elements().Select(c => (string)c.Element("number"));
+            Assert.Equal(numbers, Ui.Components(form).Select(c => c.序号));
+        }
+
+        [Fact]
         public void SetCurveWritesTheThreeTablesAndDeleteCurveRemovesThem()
         {
             // read as FormCurve reads them: angle, face, strength
@@ -101,6 +125,8 @@ namespace Tests
                 // a curve it does not hold is refused
                 Assert.False(device.DeleteCurve("统一泵送"));
             }
+            // a curve that is not among the files opens nothing to edit
+            Ui.Click(new brivilor.FormCurve("none"), "btnEdit_Click");
         }
 
         [Fact]

@@ -98,6 +98,13 @@ namespace Tests
                 Ui.Click(dlg, "btnOk_Click");
                 Assert.True(dlg.CanEdit);
                 Assert.True(new FormSetting(true).CanEdit);
+
+                // a Chinese password is told from another of its length
+                AppConfig.SetValue("Password", Password.Encrypt("密码"));
+                dlg = new FormSetting(false);
+                Ui.Get<TextBox>(dlg, "txtPassword").Text = "口令";
+                Ui.Click(dlg, "btnOk_Click");
+                Assert.False(dlg.CanEdit);
             }
             finally
             {
@@ -108,10 +115,13 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void ReverseComputationReachesTheRequestedFigures()
+        [Theory]
+        [InlineData("水平0", "侧面")]
+        // English labels, with angle and face corrections
+        [InlineData("Dw60", "Surface")]
+        public void ReverseComputationReachesTheRequestedFigures(string angle, string face)
         {
-            var comp = new 构件 { 规程曲线类型 = "统一泵送", 角度 = "水平0", 测面 = "侧面" };
+            var comp = new 构件 { 规程曲线类型 = "统一泵送", 角度 = angle, 测面 = face };
             构件.ComputeReverse(comp, 25.0f, 30.0f, 2.5f, 1.0f, 10);
 
             var strengths = new DataTable();
@@ -124,7 +134,7 @@ namespace Tests
             // areas read at each generated mean rebound give their strength back through the curve
             foreach (var ad in comp.AreaDatas)
             {
-                var back = CurveTests.Comp("统一泵送", "水平0", "侧面", 10, CurveTests.Area(ad.平均回弹, "1.0"));
+                var back = CurveTests.Comp("统一泵送", angle, face, 10, CurveTests.Area(ad.平均回弹, "1.0"));
                 构件.Compute(back, 10);
                 Assert.InRange(float.Parse(back.AreaDatas[0].修正后强度) - float.Parse(ad.修正后强度), -0.15f, 0.15f);
             }

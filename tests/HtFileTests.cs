@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -43,6 +44,27 @@ namespace Tests
             });
             Assert.Equal("42.5", comp.构件推定强度);
             Assert.Equal("10", comp.测区);
+
+            // components loaded apart with the same contents are equal and hash alike
+            var again = HtFile.Load(WriteHt()).Components.Single();
+            构件.Compute(again, 10);
+            Assert.True(comp.Equals(again));
+            Assert.Equal(comp.GetHashCode(), again.GetHashCode());
+        }
+
+        [Fact]
+        public void DelimitedFileKeepsEachFieldOfTheComponent()
+        {
+            string Fields(int count, Func<int, string> field) => string.Join("①", Enumerable.Range(0, count).Select(field));
+            var component = Fields(35, i => i == 5 ? "C30" : i == 21 ? "C35" : i == 1 ? "KZ1" : "");
+            var area = Fields(30, i => i == 0 ? "01区" : i <= 16 ? "40" : "1.0");
+            var fileName = Path.GetTempFileName();
+            File.WriteAllText(fileName, "[item]\r\n构件信息=" + component + "③" + area + "\r\n人员信息=" + Fields(8, i => "")
+                + "\r\n工程信息=" + Fields(47, i => "") + "\r\n率定值=" + Fields(32, i => "") + "\r\n", Encoding.GetEncoding("GB2312"));
+
+            var comp = HtFile.Load(fileName).Components.Single();
+            Assert.Equal(("KZ1", "C30", "C35"), (comp.构件编号, comp.等级, comp.设计等级));
+            Assert.Equal("40", comp.AreaDatas.Single().Area16);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -51,6 +53,42 @@ namespace Tests
             Ui.Click(form, "删除选中构件XToolStripMenuItem_Click");
 
             Assert.Equal(new[] { "A001", "C2" }, Ui.Components(form).Select(c => c.构件名称 + c.序号));
+            form.Close();
+        }
+
+        [Fact]
+        public void ComponentsMoveOnlyWhereThereIsRoom()
+        {
+            var form = Ui.Open(Ui.Comp(1, "A"), Ui.Comp(2, "B"), Ui.Comp(3, "C"));
+            form.Show();
+            Ui.Get<BindingSource>(form, "bsComponentList").Position = 1;
+            Ui.Call(form, "menuComponentList_Opening", null, new CancelEventArgs());
+            Ui.Click(form, "上移UToolStripMenuItem_Click");
+            Assert.Equal(new[] { "B001", "A002", "C003" }, Ui.Components(form).Select(c => c.构件名称 + c.序号));
+
+            // after a file of no components, the menu offers no move
+            Ui.Call(form, "menuComponentList_Opening", null, new CancelEventArgs());
+            var fileName = Path.GetTempFileName();
+            HtFile.Save(new HtFile { Components = new List<构件>() }, fileName);
+            Ui.Call(form, "OpenFile", fileName);
+            Ui.Call(form, "menuComponentList_Opening", null, new CancelEventArgs());
+            Assert.False(Ui.Get<ToolStripMenuItem>(form, "上移UToolStripMenuItem").Enabled);
+            Assert.False(Ui.Get<ToolStripMenuItem>(form, "下移DToolStripMenuItem").Enabled);
+            form.Close();
+        }
+
+        [Fact]
+        public void DeletingAnAreaRenamesTheAreasAfterIt()
+        {
+            var form = Ui.Open(CurveTests.Comp("统一泵送", "水平0", "侧面", 2, CurveTests.Area("40", "1.0"), CurveTests.Area("36", "1.0")));
+            form.Show();
+            var areas = Ui.Components(form)[0].AreaDatas;
+            Ui.Click(form, "删除测区ToolStripMenuItem_Click");
+            Assert.Equal(("01区", "36"), (areas.Single().AreaName, areas.Single().Area01));
+            Ui.Click(form, "删除测区ToolStripMenuItem_Click");
+            // with no area left there is nothing to delete
+            Ui.Click(form, "删除测区ToolStripMenuItem_Click");
+            Assert.Empty(areas);
             form.Close();
         }
 

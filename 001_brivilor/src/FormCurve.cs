@@ -95,7 +95,9 @@ namespace brivilor
 
         private void btnDownload_Click(object sender, EventArgs e)
         {
-            DeviceHelper deviceHelper = new DeviceHelper(null);
+            // Leaving the method disposes the helper, which closes the port also when the
+            // transfer throws.
+            using DeviceHelper deviceHelper = new DeviceHelper(null);
 
             if (deviceHelper.Open())
             {
@@ -119,7 +121,8 @@ namespace brivilor
 
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            Process.Start(Files.FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == cmbFiles.Text));
+            var path = Files.FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == cmbFiles.Text);
+            if (path != null) Process.Start(path);
         }
 
         private void btnStop_Click(object sender, EventArgs e)
@@ -132,7 +135,7 @@ namespace brivilor
             // The default button is No, so pressing Enter never deletes.
             if (MessageBox.Show(string.Format(Resources.确定要删除设备上规程曲线, cmbFiles.Text), Text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                DeviceHelper deviceHelper = new DeviceHelper(null);
+                using DeviceHelper deviceHelper = new DeviceHelper(null);
 
                 // DeleteCurve is only attempted when Open succeeds. Success is reported only when
                 // both return true.

@@ -58,13 +58,12 @@ namespace brivilor
         {
             Run(btn基本信息, device =>
             {
-                // GetBasicInfo returns false even when it has read the counts, so the counts tell.
-                device.GetBasicInfo(out var openTimes, out var comCount, out var reboundTimes);
+                var read = device.GetBasicInfo(out var openTimes, out var comCount, out var reboundTimes);
                 txt开机次数.Text = openTimes.ToString();
                 txt构件数.Text = comCount.ToString();
                 txt回弹次数.Text = reboundTimes.ToString();
                 log(string.Join("  ", lbl开机次数.Text + txt开机次数.Text, lbl构件数.Text + txt构件数.Text, lbl回弹次数.Text + txt回弹次数.Text));
-                return openTimes.HasValue;
+                return read;
             });
         }
 

@@ -179,7 +179,7 @@ namespace brivilor
 
         private void btnBatch_Click(object sender, EventArgs e)
         {
-            if (!isNew && HtFileTmp == null && HtFile == null)
+            if (HtFile == null)
             {
                 return;
             }
@@ -252,9 +252,17 @@ namespace brivilor
                 MessageBox.Show(string.Format(brivilor.Properties.Resources.该批构件强度平均值不小于25MPa且不大于, yunnan ? "70" : "60"), Title);
             }
 
-            // The estimate passed here is always the mean-minus-1.645σ value. There is no
-            // substitute for components with too few areas.
-            using (FormBatchSelector1 frmx = new FormBatchSelector1(Minqiangdu.ToString("F1"), shengqiangdu.ToString("F1"), biaozhuncha.ToString("F2"), tuiding.ToString("F1"), bComponents.FirstOrDefault().芯样修正量))
+            // As in ComputeBatch, a component with fewer areas than CalcStdAreaDataCnt drops the
+            // deviation, and the minimum, or the below-range marker, becomes the estimate.
+            string btzcstr = biaozhuncha.ToString("F2"), tuidingstr = tuiding.ToString("F1");
+            var shortComp = bComponents.FirstOrDefault(comp => comp.AreaDatas.Count < CalcStdAreaDataCnt);
+            if (shortComp != null)
+            {
+                var isYunNan = shortComp.规程曲线类型 == "云南曲线2021";
+                btzcstr = "---";
+                tuidingstr = Minqiangdu < (isYunNan ? 15 : 10) ? (isYunNan ? "<15.0" : "<10.0") : Math.Round(Minqiangdu, 1).ToString("F1");
+            }
+            using (FormBatchSelector1 frmx = new FormBatchSelector1(Minqiangdu.ToString("F1"), shengqiangdu.ToString("F1"), btzcstr, tuidingstr, bComponents.FirstOrDefault().芯样修正量))
             {
                 if (frmx.ShowDialog() == DialogResult.OK)
                 {
@@ -496,8 +504,10 @@ namespace brivilor
             }
             else
             {
-                // With no current item, only the rename command is re-enabled.
+                // With no current item, the rename command is re-enabled and nothing can move.
                 编辑构件名称EToolStripMenuItem.Enabled = true;
+                上移UToolStripMenuItem.Enabled = false;
+                下移DToolStripMenuItem.Enabled = false;
             }
         }
 

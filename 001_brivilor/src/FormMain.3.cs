@@ -353,6 +353,7 @@ namespace brivilor
         {
             // An edit the right-click began is dropped, or the grid writes it into the area that moves up.
             dgvComponent.CancelEdit();
+            if (bsAreaDataList.Current == null) return;
             // Areas after the removed one are renamed before removal; index i becomes number i,
             // which is its position once the current area is gone.
             if (bsAreaDataList.Position != bsAreaDataList.Count - 1)
@@ -545,7 +546,7 @@ namespace brivilor
                 // file is opened in place of the current one, after offering to save unsaved
                 // changes.
                 HtFile.SaveAs(dlg.FileName, true);
-                if (HtFile != null && !HtFileTmp.Equals(HtFile))
+                if (HtFile != null && !HtFile.Equals(HtFileTmp))
                 {
                     if (MessageBox.Show(string.Format(Resources.文件已更改1, HtFileName, Environment.NewLine), Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
@@ -668,9 +669,14 @@ namespace brivilor
                         {
                             Log(Resources.开始删除设备测试数据);
                         }
+                        else
+                        {
+                            helper.Close();
+                        }
                     }
                     else
                     {
+                        helper.Close();
                         Log(Resources.请将仪表调整至数据传输界面);
                         MessageBox.Show(Resources.请将仪表调整至数据传输界面, Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }

@@ -60,6 +60,11 @@ namespace brivilor
                     }
                     row.Cells[构件编号.Name].Style.BackColor = Color.Red;
                 }
+                else
+                {
+                    row.Cells[构件编号.Name].ToolTipText = "";
+                    row.Cells[构件编号.Name].Style.BackColor = Color.White;
+                }
             }
         }
 
@@ -119,7 +124,7 @@ namespace brivilor
                                 {
                                     if (float.TryParse(ad.换算强度, out float 换算强度))
                                     {
-                                        ad.修正后强度 = (换算强度 + value).ToString("F1");
+                                        ad.修正后强度 = (换算强度 + form.Value).ToString("F1");
                                     }
                                 }
                                 break;
@@ -131,7 +136,7 @@ namespace brivilor
                                 {
                                     if (float.TryParse(ad.换算强度, out float 换算强度))
                                     {
-                                        ad.修正后强度 = (换算强度 * value).ToString("F1");
+                                        ad.修正后强度 = (换算强度 * form.Value).ToString("F1");
                                     }
                                 }
                                 break;

@@ -125,7 +125,7 @@ namespace brivilor
             {
                 // Unsaved edits are offered for saving first, because a successful read replaces
                 // HtFile entirely.
-                if (!HtFileTmp.Equals(HtFile))
+                if (!HtFile.Equals(HtFileTmp))
                     if (MessageBox.Show(string.Format(Properties.Resources.文件已更改1, HtFileName, Environment.NewLine),
                         Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
@@ -389,6 +389,7 @@ namespace brivilor
                                         if (v <= 0)
                                         {
                                             var str = 0.0.ToString("F2");
+                                            if (isErr) str = "--";
                                             ad.C1 = str;
                                             ad.C2 = str;
                                             ad.C3 = str;
@@ -817,7 +818,7 @@ namespace brivilor
         {
             // Logging may come from another thread, so it is marshalled onto the UI thread.
             if (InvokeRequired)
-                Invoke(new Action<string>(LogBase), msg);
+                Invoke(new Action<string>(LogBatchBase), msg);
             else
                 txtBatchLog.Text = msg;
         }

@@ -208,7 +208,7 @@ namespace brivilor
                 MessageBox.Show("请确保测区数量为正确的值！");
                 return;
             }
-            if (!int.TryParse(txtError.Text, out int error))
+            if (!int.TryParse(txtError.Text, out int error) || error < 0)
             {
                 MessageBox.Show("请确保回弹偏差为正确的值！");
                 return;
@@ -251,8 +251,7 @@ namespace brivilor
                                 // Each reading is the whole part of the area's target mean plus a
                                 // uniform offset in [-error, error], since Random.Next excludes
                                 // its upper bound. For example, d = 35.6 and error = 2 give
-                                // readings from 33 to 37. A negative error makes Random.Next
-                                // throw.
+                                // readings from 33 to 37.
                                 listValue.Add((int)d + random.Next(-error, error + 1));
                             }
                             ad.Area01 = listValue[0].ToString();

@@ -686,6 +686,7 @@ namespace brivilor.DeviceCommunication
                     openTimes = int.Parse(resultArray[2]);
                     comCount = int.Parse(resultArray[3]);
                     reboundTimes = int.Parse(resultArray[4]);
+                    return true;
                 }
                 return false;
             }

@@ -139,7 +139,10 @@ namespace Common
             if (config.AppSettings.Settings[key] != null)
                 value = config.AppSettings.Settings[key].Value;
             else
+            {
                 config.AppSettings.Settings.Add(key, null);
+                config.Save(ConfigurationSaveMode.Modified);
+            }
 
             return value;
         }

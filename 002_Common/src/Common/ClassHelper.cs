@@ -63,8 +63,8 @@ namespace Common
         public static string GetDescription(this Enum @enum)
         {
             var field = @enum.GetType().GetField(@enum.ToString());
-            object[] objs = field.GetCustomAttributes(typeof(DescriptionAttribute), false);//获取描述属性  
-            if (objs.FirstOrDefault() == null)
+            object[] objs = field?.GetCustomAttributes(typeof(DescriptionAttribute), false);//获取描述属性  
+            if (objs?.FirstOrDefault() == null)
             {
                 return @enum.ToString();
             }
@@ -82,8 +82,9 @@ namespace Common
         /// <returns></returns>
         public static string GetPropertyName<T>(Expression<Func<T, object>> propery)
         {
-            var prop = propery.Body.ToString();
-            return prop.Substring(prop.LastIndexOf(".") + 1);
+            // A value-type property comes wrapped in a conversion to object.
+            var body = propery.Body is UnaryExpression unary ? unary.Operand : propery.Body;
+            return ((MemberExpression)body).Member.Name;
         }
 
         /// <summary>
@@ -177,7 +178,7 @@ namespace Common
         /// <returns></returns>
         public static IEnumerable<ConstFieldInfo<object>> GetConstFieldDescription(this Type type)
         {
-            foreach (var field in type.GetFields())
+            foreach (var field in type.GetFields().Where(f => f.IsLiteral))
             {
                 var objs = (DescriptionAttribute[])field.GetCustomAttributes(typeof(DescriptionAttribute), false);
                 var desc = objs.FirstOrDefault();

@@ -54,6 +54,7 @@ namespace Common
         public static string Read(string section, string key, string filePath)
         {
             filePath = Path.GetFullPath(filePath);
+            if (!File.Exists(filePath)) return null;
             string currentSection = null;
             return File.ReadAllLines(filePath, Encoding.GetEncoding("GB2312")).FirstOrDefault(s =>
             {
@@ -71,7 +72,7 @@ namespace Common
         {
             List<string> list = new List<string>();
             byte[] buffer = new byte[65536];
-            int num = GetPrivateProfileString(Section, null, null, buffer, buffer.Length, iniFilename);
+            int num = GetPrivateProfileString(Section, null, null, buffer, buffer.Length, Path.GetFullPath(iniFilename));
             int num2 = 0;
             for (int i = 0; i < num; i++)
             {

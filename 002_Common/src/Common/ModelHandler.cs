@@ -110,7 +110,7 @@ namespace Common
                     if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Nullable<>) && value == null)
                         tbRow[info.Name] = DBNull.Value;
                     else
-                        tbRow[info.Name] = info.GetValue(model, null);
+                        tbRow[info.Name] = info.GetValue(model, null) ?? DBNull.Value;
                 }
                 tb.Rows.Add(tbRow);
             }
@@ -125,7 +125,7 @@ namespace Common
 
             DataRow tbRow = tb.NewRow();
             foreach (PropertyInfo info in typeof(T).GetProperties())
-                tbRow[info.Name] = info.GetValue(model, null);
+                tbRow[info.Name] = info.GetValue(model, null) ?? DBNull.Value;
             tb.Rows.Add(tbRow);
             return tb;
         }

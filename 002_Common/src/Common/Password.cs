@@ -9,7 +9,7 @@ namespace Common
         public static string Encrypt(string str)
         {
             var md5 = System.Security.Cryptography.MD5.Create();
-            byte[] bytes = Encoding.ASCII.GetBytes(str);
+            byte[] bytes = Encoding.UTF8.GetBytes(str);
             return Convert.ToBase64String(md5.ComputeHash(bytes));
         }
 

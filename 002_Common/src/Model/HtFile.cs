@@ -105,7 +105,7 @@ namespace Model
                             仪器检定号 = arr[18],
                             率定值前 = arr[19],
                             率定值后 = arr[20],
-                            设计等级 = arr[5],
+                            设计等级 = arr[21],
                             芯样修正量 = arr[22],
                             构件类型 = arr[23],
                             测试面状况布置 = arr[24],
@@ -321,13 +321,14 @@ namespace Model
         }
 
         /// <summary>
-        /// Components are compared pairwise up to this file's count. An index or null error from a
-        /// shorter or missing list yields false.
+        /// Components are compared pairwise. Lists of other lengths, or a null error from a missing
+        /// list, yield false.
         /// </summary>
         public bool Equals(HtFile other)
         {
             try
             {
+                if (Components.Count != other?.Components.Count) return false;
                 for (int i = 0; i < Components.Count; i++)
                 {
                     if (!Components[i].Equals(other?.Components[i]))
@@ -349,7 +350,7 @@ namespace Model
             return (((unchecked(1342775890 * -1521134295) +
                    EqualityComparer<PersonInfo>.Default.GetHashCode(PersonInfo)) * -1521134295 +
                    EqualityComparer<ProjectInfo>.Default.GetHashCode(ProjectInfo)) * -1521134295 +
-                   EqualityComparer<List<构件>>.Default.GetHashCode(Components)) * -1521134295 +
+                   (Components?.Count ?? 0)) * -1521134295 +
                    EqualityComparer<Rate>.Default.GetHashCode(Rate);
         }
 

@@ -232,10 +232,11 @@ namespace Model
 
         public bool Equals(构件 other)
         {
-            // AreaDatas are compared element by element first. A null list, or a shorter list on
-            // the other side, throws inside the loop and is reported as not equal.
+            // AreaDatas are compared element by element first. Lists of other lengths are not
+            // equal, and a null list throws inside the loop and is reported as not equal.
             try
             {
+                if (AreaDatas.Count != other?.AreaDatas?.Count) return false;
                 for (int i = 0; i < AreaDatas.Count; i++)
                 {
                     if (!AreaDatas[i].Equals(other?.AreaDatas?[i]))
@@ -298,7 +299,7 @@ namespace Model
             hashCode = hashCode * -1521134295 + Is样本修正量.GetHashCode();
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(芯样修正量);
             hashCode = hashCode * -1521134295 + 标准龄期修正.GetHashCode();
-            hashCode = hashCode * -1521134295 + EqualityComparer<List<AreaData>>.Default.GetHashCode(AreaDatas);
+            hashCode = hashCode * -1521134295 + (AreaDatas?.Count ?? 0);
             return hashCode;
         }
 
@@ -553,7 +554,7 @@ namespace Model
         {
             var isYunNan = com.规程曲线类型 == "云南曲线2021";
             // A min of 0 means no numeric area. A below-range area is checked before an
-            // above-range one, and if neither exists both fields keep their previous values.
+            // above-range one, and if neither exists there is no estimate.
             if (min == 0)
             {
                 if (com.AreaDatas.FirstOrDefault(ad => ad.修正后强度 == (isYunNan ? "<15" : "<10")) != null)
@@ -570,6 +571,7 @@ namespace Model
                     com.构件推定强度 = value;
                     return;
                 }
+                com.构件推定强度 = "---";
             }
             else if (min < (isYunNan ? 15 : 10))
             {
@@ -606,10 +608,9 @@ namespace Model
 
             // daysOk is null when the age is not an integer, and true only above 180 days.
             daysOk = !int.TryParse(comp.龄期, out int days) ? (bool?)null : days > 180;
-            // carbOk reads 碳化平均值 as last stored on the member. Within Compute, this runs before
-            // SetCompStrength updates it. An unparsable value counts as 0, so carbOk is false.
-            float.TryParse(comp.碳化平均值, out float cv);
-            carbOk = cv > 6;
+            // carbOk reads the mean of the areas' carbonation, not 碳化平均值, which Compute stores
+            // only after the strengths. Areas without a number are left out; with none, it is false.
+            carbOk = comp.AreaDatas?.Average(ad => float.TryParse(ad.CCompute, out float cv) ? cv : (float?)null) > 6;
         }
         /// <summary>
         /// 设置修正后强度和换算强度，泵送修正对换算强度有影响。
@@ -856,7 +857,7 @@ namespace Model
                     var row = dt.Select(string.Format("{0}='{1}'", dt.Columns[0].ColumnName, key)).FirstOrDefault();
                     if (row != null)
                     {
-                        decimal dec = (decimal)Convert.ToDecimal(row[column]) / 10;
+                        decimal dec = column == 0 ? (decimal)0.0 : (decimal)Convert.ToDecimal(row[column]) / 10;
                         ad.面修正 = dec.ToString("F1");
                         ad.面修正后 = (dec + val).ToString("F1");
                     }
@@ -1134,9 +1135,6 @@ namespace Model
             // The "MPa" suffix is stripped again when strengths are recomputed in mode 0.
             com.芯样修正量 = "0.0MPa";
 
-            Random rndFace = new Random();
-            Random rndAngle = new Random();
-
             while (true)
             {
                 // The counter is raised before the test, so at most 999 attempts run before giving
@@ -1163,44 +1161,6 @@ namespace Model
                     修正后强度 = a.ToString("F1"),
 
                 }));
-                int column = 0;
-                // Only Chinese labels map to a column here; any other label gives column 0.
-                switch (com.测面)
-                {
-                    case "侧面":
-                        column = 1;
-                        break;
-                    case "表面":
-                        column = 2;
-                        break;
-                    case "底面":
-                        column = 3;
-                        break;
-                    default:
-                        column = 0;
-                        break;
-                }
-                int row_column = 0;
-                //角度 
-                //手动测试一下时，菜单上的"角度"是"水平-90",需解析出"90"，然后
-                //构件编辑窗口的文本框的值为-90，
-                //对应IRS2019_智能数据修正表中的列名也是“-90向下”，因下为-90
-                //所以还要判断是否有“下”这个字
-                string angle = Regex.Match(com.角度, "\\d+").Value;
-                var isFirstRow = dtAngle.Rows.Cast<DataRow>().ElementAtOrDefault(1);
-                bool Is向下 = false;
-                if (isFirstRow != null && com.角度 != "水平0" && com.角度 != "Hor0")
-                {
-                    Is向下 = com.角度.Contains("向下") || com.角度.Contains("Dw");
-                    for (int i = 0; i < dtAngle.Columns.Count; i++)
-                    {
-                        if (isFirstRow[i].ToString().Contains((Is向下 ? "-" : "") + angle))
-                        {
-                            row_column = i;
-                            break;
-                        }
-                    }
-                }
                 if (com.AreaDatas == null)
                 {
                     return;
@@ -1254,24 +1214,8 @@ namespace Model
                             // that SetStrengthValue averages.
                             decimal returnValue = Convert.ToDecimal(dtRebound.Rows[ROW][0]) + (isRowFit.Value ? (decimal)0.0 : (decimal)0.1);
                             dto.面修正后 = returnValue.ToString("F1");
-
-                            // Data rows start at 2 and Next excludes its upper bound, so any data
-                            // row can be drawn.
-                            int _column = rndFace.Next(2, dtFace.Rows.Count); ;
-                            decimal returnvalue = (decimal)Convert.ToInt32(dtFace.Rows[_column][column]) / 10;
-                            dto.面修正 = returnvalue.ToString("F1");
-
-                            // Subtracting the random face and angle corrections walks back to
-                            // 平均回弹, and the forward computation adds them again.
-                            decimal rtnvalue = returnValue - returnvalue;
-                            dto.角度修正后 = rtnvalue.ToString("F1");
-
-                            int _row_column = rndAngle.Next(2, dtAngle.Rows.Count);
-                            decimal _rtnvalue = row_column > 0 ? (decimal)Convert.ToInt32(dtAngle.Rows[_row_column][row_column]) / 10 : (decimal)0.0;
-                            dto.角度修正 = _rtnvalue.ToString("F1");
-
-                            decimal retValue = rtnvalue - _rtnvalue;
-                            dto.平均回弹 = retValue.ToString("F1");
+                            // The walk back to 平均回弹 starts here and is settled below.
+                            dto.平均回弹 = dto.面修正后;
                         }
                         else
                         {
@@ -1284,6 +1228,21 @@ namespace Model
                 }
                 if (!retry)
                 {
+                    // The angle and face corrections are looked up as the forward computation
+                    // looks them up. Each pass moves 平均回弹 by what 面修正后 still misses; the
+                    // corrections change by at most a tenth per unit, so a few passes settle it.
+                    // Where rounding lets no 平均回弹 give 面修正后 exactly, it ends a step or two off.
+                    var excelCache = new ExcelCache { Angle = dtAngle, Face = dtFace };
+                    var targets = com.AreaDatas.Select(ad => decimal.Parse(ad.面修正后)).ToList();
+                    for (int pass = 0; pass < 5; pass++)
+                    {
+                        SetAngleValue(com, ref excelCache);
+                        SetFaceValue(com, ref excelCache);
+                        for (int i = 0; i < targets.Count; i++)
+                            com.AreaDatas[i].平均回弹 = (decimal.Parse(com.AreaDatas[i].平均回弹) + targets[i] - decimal.Parse(com.AreaDatas[i].面修正后)).ToString("F1");
+                    }
+                    SetAngleValue(com, ref excelCache);
+                    SetFaceValue(com, ref excelCache);
                     return;
                 }
             }
