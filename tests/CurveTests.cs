@@ -115,6 +115,9 @@ namespace Tests
                 = ad.Area09 = ad.Area10 = ad.Area11 = ad.Area12 = ad.Area13 = ad.Area14 = ad.Area15 = ad.Area16 = "0");
             Computed(comp, 10);
             Assert.Equal(new[] { "---", "---", "--" }, new[] { comp.强度最小值, comp.构件推定强度, comp.百分比 });
+            // and so does deleting every area
+            above.AreaDatas.Clear();
+            Assert.Equal(new[] { "---", "--" }, new[] { Computed(above).构件推定强度, above.百分比 });
         }
 
         [Fact]

@@ -451,8 +451,12 @@ namespace Model
         /// <param name="CalcStdAreaDataCnt"></param>
         public static void SetCompStrength(构件 com, int CalcStdAreaDataCnt)
         {
-            // Without areas, the stored results are left as they were.
-            if (com.AreaDatas == null || com.AreaDatas.Count == 0) return;
+            // Without areas there are no results.
+            if (com.AreaDatas == null || com.AreaDatas.Count == 0)
+            {
+                com.强度最小值 = com.强度平均值 = com.碳化平均值 = com.强度标准差 = com.构件推定强度 = "---";
+                return;
+            }
             var isYunNan = com.规程曲线类型 == "云南曲线2021";
             // This query is deferred, so every Count, Min and Average below re-runs the filter and
             // the parsing. Areas marked "--" or outside the curve range (">60"/"<10", or
