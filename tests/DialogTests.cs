@@ -105,6 +105,24 @@ namespace Tests
                 Ui.Get<TextBox>(dlg, "txtPassword").Text = "口令";
                 Ui.Click(dlg, "btnOk_Click");
                 Assert.False(dlg.CanEdit);
+
+                // a new count taken with no file open
+                AppConfig.SetValue("CalcStdAreaDataCnt", "10");
+                var form = new FormMain();
+                AppConfig.SetValue("CalcStdAreaDataCnt", "12");
+                var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        timer.Stop();
+                        f.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                };
+                timer.Start();
+                Ui.Click(form, "btnSysConfig_Click");
+                Assert.Equal(12, Ui.Get<int>(form, "CalcStdAreaDataCnt"));
             }
             finally
             {
