@@ -90,16 +90,7 @@ namespace Tests
             var form = new brivilor.FormMain();
             Ui.Call(form, "AddComponent", true);
             // the question whether to save them is answered No, the report of the read closed
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    f.DialogResult = DialogResult.No;
-                    return;
-                }
-            };
-            timer.Start();
+            var timer = Ui.Answer(DialogResult.No);
             Ui.Click(form, "btnReadDevice_Click");
             timer.Stop();
             var numbers = Json(Path.Combine(Stub, "instrument.json")).Element("components").Elements().Select(c => (string)c.Element("number"));

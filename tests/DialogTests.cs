@@ -110,18 +110,9 @@ namespace Tests
                 AppConfig.SetValue("CalcStdAreaDataCnt", "10");
                 var form = new FormMain();
                 AppConfig.SetValue("CalcStdAreaDataCnt", "12");
-                var timer = new System.Windows.Forms.Timer { Interval = 300 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        timer.Stop();
-                        f.DialogResult = DialogResult.OK;
-                        return;
-                    }
-                };
-                timer.Start();
+                var timer = Ui.Answer(DialogResult.OK);
                 Ui.Click(form, "btnSysConfig_Click");
+                timer.Stop();
                 Assert.Equal(12, Ui.Get<int>(form, "CalcStdAreaDataCnt"));
             }
             finally

@@ -104,23 +104,14 @@ namespace Tests
             var form = Ui.Open(few);
             Ui.Components(form).ForEach(c => c.Selected = true);
             string[] offered = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
+            // the warnings are answered, the figures read and the export cancelled
+            var timer = Ui.Answer(DialogResult.Cancel, f =>
             {
-                // the warnings are answered, the figures read and the export cancelled
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f is FormBatchSelector1)
-                    {
-                        timer.Stop();
-                        offered = new[] { "txtStandardDeviation", "txtEstimate" }.Select(n => Ui.Get<TextBox>(f, n).Text).ToArray();
-                    }
-                    f.DialogResult = DialogResult.Cancel;
-                    return;
-                }
-            };
-            timer.Start();
+                if (f is FormBatchSelector1)
+                    offered = new[] { "txtStandardDeviation", "txtEstimate" }.Select(n => Ui.Get<TextBox>(f, n).Text).ToArray();
+            });
             Ui.Click(form, "btnBatch_Click");
+            timer.Stop();
             var min = few.SelectMany(c => c.AreaDatas).Min(ad => float.Parse(ad.修正后强度)).ToString("F1");
             Assert.Equal(new[] { "---", min }, offered);
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using brivilor;
 using Model;
 using Xunit;
@@ -49,6 +50,23 @@ namespace Tests
             comp.构件名称 = comp.构件编号 = name;
             comp.构件类型 = type;
             return comp;
+        }
+
+        /// <summary>Answers every dialog that opens with the result, after handing it to seen, until stopped.</summary>
+        public static System.Windows.Forms.Timer Answer(DialogResult result, Action<Form> seen = null)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    seen?.Invoke(f);
+                    f.DialogResult = result;
+                    return;
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         public static List<构件> Components(FormMain form)
